@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Runtime.Serialization;
-using LsaData;
 using MessagePack;
 
 namespace LsaData.Example

@@ -64,6 +64,13 @@ namespace LsaData.Tests
 			Assert.Equal("Time: 5  -  Location: 2B5", Assert.Single(back.Injections).ToString());
 		}
 
+		private static void AssertChipKept(ChipDataContract chip, ChipDataContract back)
+		{
+			Assert.Equal((chip.Id, "Chip A", "spare", "SN-17", "Lawn"), (back.Id, back.Name, back.Notes, back.SerialNumber, back.Type));
+			var roi = Assert.Single(back.RoiInfos);
+			Assert.Equal((3, "mAb", 1.5), (roi.Location, roi.SampleName, roi.SampleConcentration));
+		}
+
 		[Fact]
 		public void DataContractRoundTripKeepsEveryDataMember()
 		{
@@ -76,9 +83,7 @@ namespace LsaData.Tests
 			var back = (ExperimentDataContract)serializer.ReadObject(stream);
 
 			AssertTypeAndListsKept(back);
-			Assert.Equal((experiment.Chip.Id, "Chip A", "spare", "SN-17", "Lawn"), (back.Chip.Id, back.Chip.Name, back.Chip.Notes, back.Chip.SerialNumber, back.Chip.Type));
-			var roi = Assert.Single(back.Chip.RoiInfos);
-			Assert.Equal((3, "mAb", 1.5), (roi.Location, roi.SampleName, roi.SampleConcentration));
+			AssertChipKept(experiment.Chip, back.Chip);
 			Assert.Equal((experiment.ExperimentId, experiment.ScriptId), (back.ExperimentId, back.ScriptId));
 			Assert.Equal((experiment.RunDateTime, experiment.ExportedDateTime, experiment.RunTime), (back.RunDateTime, back.ExportedDateTime, back.RunTime));
 			var deck = back.DeckSetup[0];
@@ -111,9 +116,7 @@ namespace LsaData.Tests
 
 			var back = MessagePackSerializer.Deserialize<ChipDataContract>(bytes);
 
-			Assert.Equal((chip.Id, "Chip A", "spare", "SN-17", "Lawn"), (back.Id, back.Name, back.Notes, back.SerialNumber, back.Type));
-			var roi = Assert.Single(back.RoiInfos);
-			Assert.Equal((3, "mAb", 1.5), (roi.Location, roi.SampleName, roi.SampleConcentration));
+			AssertChipKept(chip, back);
 			Assert.Contains("\"RoiInfos\":[[3,\"mAb\",1.5]]", MessagePackSerializer.ConvertToJson(bytes));
 		}
 
